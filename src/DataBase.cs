@@ -80,16 +80,9 @@ namespace RegexTester
 
 		private DataSet Fill(string sql, object[] values)
 		{
-			OleDbCommand cmd = CreateCommand(sql, values);
+			// Fill opens the closed connection and closes it again.
 			DataSet ds = new DataSet();
-			try
-			{
-				new OleDbDataAdapter(cmd).Fill(ds);
-			}
-			finally
-			{
-				cmd.Connection.Close();
-			}
+			new OleDbDataAdapter(CreateCommand(sql, values)).Fill(ds);
 			return ds;
 		}
 
