@@ -32,7 +32,7 @@ namespace RegexTester
 		/// Which control last got a right-click: 0 pattern, 1 sample text, 2 results, and -1 until
 		/// then. The shared popMeu reset clears only that one.
 		/// </summary>
-		private int flag = -1;
+		private int resetTarget = -1;
 		private System.Windows.Forms.ImageList myImgLst;
 		private System.ComponentModel.IContainer components;		
 		private DataBase db;
@@ -427,7 +427,7 @@ namespace RegexTester
 		{
 			if( e.Button == MouseButtons.Right)
 			{
-				flag = 0;
+				resetTarget = 0;
 			}
 		}
 
@@ -435,7 +435,7 @@ namespace RegexTester
 		{
 			if( e.Button == MouseButtons.Right)
 			{
-				flag = 1;
+				resetTarget = 1;
 			}
 		}
 
@@ -443,13 +443,13 @@ namespace RegexTester
 		{
 			if( e.Button == MouseButtons.Right)
 			{
-				flag = 2;
+				resetTarget = 2;
 			}
 		}
 
 		private void meuReset_Click(object sender, System.EventArgs e)
 		{
-			switch(flag)
+			switch(resetTarget)
 			{
 				case 0:this.txtRegexString.Text = "";break;
 				case 1:this.txtSourceText.Text = "";break;
