@@ -408,9 +408,9 @@ namespace RegexTester
 		/// <summary>
 		/// Appends one report line and resets the clock, so each time shown is the gap since the
 		/// previous Msg, not since Go. For example, calls 5 ms and 12 ms apart show 5 and 12. When
-		/// layout is true, the collected lines open in a new Report window.
+		/// showReport is true, the collected lines open in a new Report window.
 		/// </summary>
-		private bool Msg(string msg,bool showTime,bool layout)
+		private bool Msg(string msg,bool showTime,bool showReport)
 		{
 			TimeSpan ts = System.DateTime.Now - timeStart;
 			if(showTime)
@@ -418,7 +418,7 @@ namespace RegexTester
 			else
 				lstMsg.Add(msg + "\n\r");
 			timeStart = System.DateTime.Now;
-			if(layout)
+			if(showReport)
 				new Report(lstMsg).Show();
 			return true;
 		}
