@@ -567,7 +567,7 @@ namespace RegexTester
 
 		private void frmRegexTester_Load(object sender, System.EventArgs e)
 		{
-			this.btnSelectRegexString.Image = this.myImgLst.Images[0]; ;
+			this.btnSelectRegexString.Image = this.myImgLst.Images[0];
 		}
 
 		private void btnSelectRegexString_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
