@@ -13,8 +13,7 @@ namespace RegexTester.Tests
 		{
 			((RichTextBox)Field(this.main, "txtRegexString")).Text = pattern;
 			((RichTextBox)Field(this.main, "txtSourceText")).Text = text;
-			ArrayList messages = Run(delegate { ((Button)Field(this.main, "btnGo")).PerformClick(); }, null, null);
-			return messages;
+			return Run(delegate { ((Button)Field(this.main, "btnGo")).PerformClick(); }, null, null);
 		}
 
 		private ArrayList Results()
